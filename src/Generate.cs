@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class Generate : MonoBehaviour
+{
+    public static int score;
+}

@@ -16,7 +16,7 @@ public static class Program
 
     static AudioSource Source(string clip)
     {
-        return new AudioSource { clip = clip == null ? null : new AudioClip { name = clip } };
+        return new AudioSource { clip = new AudioClip { name = clip } };
     }
 
     public static void Main(string[] args)
@@ -36,7 +36,7 @@ public static class Program
         tutoingles tutorialButton = new tutoingles { tutorialingles = panel };
         tutorialtouch tutorialClose = new tutorialtouch { tutorialingles = panel };
         SonidosBoing ball = new SonidosBoing { rebote = Source("boing"), punto = Source("punto") };
-        SonidosStar stars = new SonidosStar { audioSource = Source(null), star = new AudioClip { name = "star" } };
+        SonidosStar stars = new SonidosStar { audioSource = new AudioSource(), star = new AudioClip { name = "star" } };
         SoundGameOver gameOver = new SoundGameOver { Gameover = Source("gameover") };
         uiManager ui = new uiManager { Score2 = new Text(), Coins = new Text() };
         MonoBehaviour[] themes = { cesped, cueva, hielo };
